@@ -78,4 +78,10 @@ namespace RemRemover {
 				string name,
 				int flags);
 	}
+
+	// https://docs.microsoft.com/en-us/windows/win32/api/taskschd/nn-taskschd-iregisteredtask
+	[Guid("9c86f320-dee3-4dd1-b972-a303f26b061e"),
+		InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	public interface IRegisteredTask {
+	}
 }
